@@ -137,6 +137,9 @@ namespace plugins
                         st.Read(bt, 0, (int)st.Length);
                         resposta = System.Text.Encoding.UTF8.GetString(bt);
 
+                        // Sem protocolo (a API devolveu Erros) não há arquivos de controle a gravar
+                        if (string.IsNullOrEmpty(respostaEmit.Protocolo)) return;
+
                         // The file name Numero.Serie.Tipo must match the name
                         // BeltaroConsultarNfseRps rebuilds from the query. That method trims
                         // trailing spaces before joining, so values saved with trailing blanks
@@ -1668,7 +1671,7 @@ namespace plugins
             string nomeArquivo = "lotes\\" + cnpj;
             if (!Directory.Exists(nomeArquivo))
             {
-                Directory.CreateDirectory(nomeArquivo);
+                Directory.CreateDirectory(Path.GetFullPath(nomeArquivo));
             }
             nomeArquivo = nomeArquivo + "\\" + rps.Numero + "." + rps.Serie + "." + rps.Tipo;
             StreamWriter file = new StreamWriter(nomeArquivo);

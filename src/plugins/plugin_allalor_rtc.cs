@@ -203,6 +203,37 @@ namespace plugins
         public void BeltaroEnviarLoteRpsSincrono(BeltaroEnviarLoteRpsEnvio envio, string url, X509Certificate2 certificado, int tentativas, int intervalo, ref string resposta)
         {
             Log.WriteLine("plugin_allalor_rtc BeltaroEnviarLoteRpsSincrono " + VERSAO);
+            BeltaroEnviarLoteRps(envio, url, certificado, ref resposta);
+            try
+            {
+                // Sem protocolo (erro no envio) a resposta do envio é a final
+                XmlDocument doc = new XmlDocument();
+                doc.LoadXml(resposta);
+                XmlNodeList lnProtocolo = doc.GetElementsByTagName("Protocolo");
+                if (lnProtocolo.Count == 0)
+                    return;
+
+                BeltaroConsultarLoteRpsEnvio consulta = new BeltaroConsultarLoteRpsEnvio();
+                consulta.ConsultarLoteRpsEnvio = new ConsultarLoteRpsEnvio();
+                consulta.ConsultarLoteRpsEnvio.Prestador = new tcIdentificacaoPrestador();
+                consulta.ConsultarLoteRpsEnvio.Prestador.CpfCnpj = envio.EnviarLoteRpsEnvio.LoteRps.CpfCnpj;
+                consulta.ConsultarLoteRpsEnvio.Protocolo = lnProtocolo[0].InnerText;
+
+                // Consulta o lote até a Situacao deixar de ser 2 (não processado) ou acabarem as tentativas
+                for (int i = 0; i < tentativas; i++)
+                {
+                    System.Threading.Thread.Sleep(intervalo);
+                    BeltaroConsultarLoteRps(consulta, url, certificado, ref resposta);
+                    doc.LoadXml(resposta);
+                    XmlNodeList lnSituacao = doc.GetElementsByTagName("Situacao");
+                    if (lnSituacao.Count == 0 || lnSituacao[0].InnerText != "2")
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.WriteLine("Erro em BeltaroEnviarLoteRpsSincrono: " + ex.Message);
+            }
         }
 
         // Method BeltaroConsultarLoteRps().
@@ -666,6 +697,7 @@ namespace plugins
                     TCDPS.infDPS.interm.CAEPF = null;
                     TCDPS.infDPS.interm.IM = infDecPresServ.Intermediario.IdentificacaoIntermediario.InscricaoMunicipal;
                     TCDPS.infDPS.interm.xNome = infDecPresServ.Intermediario.RazaoSocial;
+                    TCDPS.infDPS.interm.end = new TCEndereco();
                     TCDPS.infDPS.interm.end.xLgr = null;
                     TCDPS.infDPS.interm.end.nro = null;
                     TCDPS.infDPS.interm.end.xCpl = null;

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Xml;
 using nfsecomum;
 using nfsetipos;
@@ -41,6 +42,15 @@ namespace tests
                 Assert.NotNull(Valor(r, "DataRecebimento"));
                 Assert.Equal(ID + "\n000000000000001\n", a.Arquivo("lotes/" + CNPJ + "/42.A.1"));
                 Assert.Equal(ID + "\n000000000000001\n", a.Arquivo("controle/" + CNPJ + "/000000000000001"));
+
+                // The API takes one DPS a request: a batch of two RPS is refused, not cut to one.
+                BeltaroEnviarLoteRpsEnvio dois = Lote();
+                dois.EnviarLoteRpsEnvio.LoteRps.ListaRps = new[] { dois.EnviarLoteRpsEnvio.LoteRps.ListaRps[0], Lote(altera: x => x.Replace("<Numero>42</Numero>", "<Numero>43</Numero>")).EnviarLoteRpsEnvio.LoteRps.ListaRps[0] };
+                dois.EnviarLoteRpsEnvio.LoteRps.QuantidadeRps = 2;
+                r = a.Envia(dois);
+                Assert.Equal("E999", Valor(r, "Codigo"));
+                Assert.Null(Valor(r, "Protocolo"));
+                Assert.False(File.Exists(Path.Combine("lotes", CNPJ, "43.A.1")));
             }
         }
 

@@ -396,16 +396,17 @@ namespace plugins
             string timeZone = "zzz";
             timeZone = dt.ToString(timeZone);
 
-            // Every field of the single TCDPS is reassigned on each pass, so with several RPS the
-            // returned DPS carries the values of the last one. The Id is the exception, since it
-            // always comes from the first. QuantidadeRps must not exceed the length of ListaRps,
-            // or the indexer throws.
+            // The API receives one DPS per request, so a batch with more than one RPS is refused
+            // before any file is written or anything is sent. QuantidadeRps must not exceed the
+            // length of ListaRps, or the indexer throws.
+            if (orig.LoteRps.ListaRps.Length > 1)
+                throw new Exception("O lote deve conter um único RPS: a API recebe uma DPS por envio");
             for (int i = 0; i < orig.LoteRps.QuantidadeRps; i++)
             {
                 tcInfRps rps = orig.LoteRps.ListaRps[i].InfDeclaracaoPrestacaoServico.Rps;
                 tcInfDeclaracaoPrestacaoServico infDecPresServ = orig.LoteRps.ListaRps[i].InfDeclaracaoPrestacaoServico;
-                // The Id is always built from the first RPS of the batch (ListaRps[0]), not from
-                // the RPS of the current pass. Its layout is "DPS" + provider municipality code +
+                // The Id is always built from the first RPS of the batch (ListaRps[0]), which is
+                // the only one. Its layout is "DPS" + provider municipality code +
                 // "2" + provider CPF/CNPJ + series padded to 5 + number padded to 15. For example,
                 // municipality 1234567, CNPJ 11222333000144, series "1" and number "42" give
                 // "DPS1234567211222333000144" + "00001" + "000000000000042".
@@ -989,9 +990,9 @@ namespace plugins
                         TCDPS.infDPS.IBSCBS.dest.end.nro = infDecPresServ.IBSCBS.dest.end.nro;
                         TCDPS.infDPS.IBSCBS.dest.end.xCpl = infDecPresServ.IBSCBS.dest.end.xCpl;
                         TCDPS.infDPS.IBSCBS.dest.end.xBairro = infDecPresServ.IBSCBS.dest.end.xBairro;
-                        TCDPS.infDPS.IBSCBS.dest.fone = infDecPresServ.IBSCBS.dest.fone;
-                        TCDPS.infDPS.IBSCBS.dest.email = infDecPresServ.IBSCBS.dest.email;
                     }
+                    TCDPS.infDPS.IBSCBS.dest.fone = infDecPresServ.IBSCBS.dest.fone;
+                    TCDPS.infDPS.IBSCBS.dest.email = infDecPresServ.IBSCBS.dest.email;
                 }
 
                 // Preenche caso imovel seja informado no XML de entrada

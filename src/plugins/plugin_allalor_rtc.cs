@@ -27,13 +27,11 @@ namespace plugins
 
         private string NumeroNfse;
 
-        // Method Versao().
         public void Versao(ref string versao)
         {
             versao = VERSAONOVA;
         }
 
-        // Method RetornaURLs().
         public void RetornaURLs(ref string producao, ref string homologacao)
         {
             producao = "https://iss.allalor.com.br/api-nacional";
@@ -50,7 +48,6 @@ namespace plugins
             return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None;
         }
 
-        // Method BeltaroEnviarLoteRps().
         public void BeltaroEnviarLoteRps(BeltaroEnviarLoteRpsEnvio envio, string url, X509Certificate2 certificado, ref string resposta)
         {
             Log.WriteLine("plugin_allalor_rtc BeltaroEnviarLoteRps " + VERSAO);
@@ -199,7 +196,6 @@ namespace plugins
             }
         }
 
-        // Method BeltaroEnviarLoteRpsSincrono().
         public void BeltaroEnviarLoteRpsSincrono(BeltaroEnviarLoteRpsEnvio envio, string url, X509Certificate2 certificado, int tentativas, int intervalo, ref string resposta)
         {
             Log.WriteLine("plugin_allalor_rtc BeltaroEnviarLoteRpsSincrono " + VERSAO);
@@ -236,7 +232,6 @@ namespace plugins
             }
         }
 
-        // Method BeltaroConsultarLoteRps().
         public void BeltaroConsultarLoteRps(BeltaroConsultarLoteRpsEnvio envio, string url, X509Certificate2 certificado, ref string resposta)
         {
             Log.WriteLine("plugin_allalor_rtc BeltaroConsultarLoteRps " + VERSAO);
@@ -304,7 +299,6 @@ namespace plugins
             }
         }
 
-        // Method BeltaroConsultarNfseRps().
         public void BeltaroConsultarNfseRps(BeltaroConsultarNfseRpsEnvio envio, string url, X509Certificate2 certificado, ref string resposta)
         {
             Log.WriteLine("plugin_allalor_rtc BeltaroConsultarNfseRps " + VERSAO);
@@ -371,7 +365,6 @@ namespace plugins
             }
         }
 
-        // Method BeltaroConsultarNfse().
         public void BeltaroConsultarNfse(BeltaroConsultarNfseEnvio envio, string url, X509Certificate2 certificado, ref string resposta)
         {
             Log.WriteLine("plugin_allalor_rtc BeltaroConsultarNfse " + VERSAO);

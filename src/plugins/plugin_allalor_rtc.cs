@@ -123,7 +123,7 @@ namespace plugins
                         XmlSerializer xmlRespostaEmit = new XmlSerializer(typeof(RecepcionarDpsResponse));
                         RecepcionarDpsResponse respostaEmit = (RecepcionarDpsResponse)xmlRespostaEmit.Deserialize(st);
 
-                        EnviarLoteRpsResposta envLote = ConverteEnviarLoteRpsResposta1(respostaEmit, numeroLote);
+                        EnviarLoteRpsResposta envLote = ConverteEnviarLoteRpsResposta(respostaEmit, numeroLote);
 
                         // Serializar resposta final
                         st = new MemoryStream(500 * 1024);
@@ -149,25 +149,25 @@ namespace plugins
 
                         Log.WriteLine("ID nfse: " + idNfse);
 
-                        string caminonfse = "lotes\\" + envio.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.Item + "\\" + nomeArquivo;
+                        string caminhoLote = "lotes\\" + envio.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.Item + "\\" + nomeArquivo;
                         // The control file is named after the protocol returned by the API.
                         // BeltaroConsultarLoteRps reads its first line as the DPS Id when the host
                         // queries by protocol.
                         string caminhoConsulta = "controle\\" + envio.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.Item + "\\" + respostaEmit.Protocolo;
 
-                        string diretorio1 = Path.GetDirectoryName(caminonfse);
-                        string diretorio2 = Path.GetDirectoryName(caminhoConsulta);
+                        string diretorioLote = Path.GetDirectoryName(caminhoLote);
+                        string diretorioConsulta = Path.GetDirectoryName(caminhoConsulta);
 
-                        if (!Directory.Exists(diretorio1)) Directory.CreateDirectory(diretorio1);
-                        if (!Directory.Exists(diretorio2)) Directory.CreateDirectory(diretorio2);
+                        if (!Directory.Exists(diretorioLote)) Directory.CreateDirectory(diretorioLote);
+                        if (!Directory.Exists(diretorioConsulta)) Directory.CreateDirectory(diretorioConsulta);
 
-                        Log.WriteLine("Gravando arquivo pasta lotes: \n" + caminonfse);
+                        Log.WriteLine("Gravando arquivo pasta lotes: \n" + caminhoLote);
                         Log.WriteLine("Gravando arquivo pasta controle: \n" + caminhoConsulta);
 
                         // Both files hold the same two lines, the DPS Id and then the protocol.
                         // The readers depend on this order: line 1 is the Id and line 2 is the
                         // protocol.
-                        using (StreamWriter f = new StreamWriter(caminonfse))
+                        using (StreamWriter f = new StreamWriter(caminhoLote))
                         {
                             f.WriteLine(idNfse);
                             f.WriteLine(protocoloNfse);
@@ -1041,7 +1041,7 @@ namespace plugins
                             foreach(nfsetipos.tcDocumentos item in lista)
                             {
                                 // DPS.tcDocumentos é do tipo da class que estamos tratando (tcDocumentos), então é preciso criar uma nova
-                                DPS.tcDocumentos tipoAux = new DPS.tcDocumentos();
+                                DPS.tcDocumentos documento = new DPS.tcDocumentos();
 
                                 // O Item da class de origem varia de acordo com o tipo que foi informado, então para copiar o valor é preciso criar um dos tipos para cada IF
                                 DPS.tcFornec forne = new DPS.tcFornec();
@@ -1052,54 +1052,54 @@ namespace plugins
                                 if (item.ItemElementName == nfsetipos.tcDocumentosChoiceType.dFeNacional)
                                 {
                                     nfsetipos.tcDFeNacional vo = (nfsetipos.tcDFeNacional) item.Item;
-                                    DPS.tcDFeNacional cast = new DPS.tcDFeNacional
+                                    DPS.tcDFeNacional copiaDoc = new DPS.tcDFeNacional
                                     {
                                         tipoChaveDFe = vo.tipoChaveDFe,
                                         xTipoChaveDFe = vo.xTipoChaveDFe,
                                         chaveDFe = vo.chaveDFe,
                                     };
 
-                                    tipoAux.Item = cast;
-                                    tipoAux.ItemElementName = DPS.tcDocumentosChoiceType.dFeNacional;
+                                    documento.Item = copiaDoc;
+                                    documento.ItemElementName = DPS.tcDocumentosChoiceType.dFeNacional;
                                 }
                                 else if (item.ItemElementName == nfsetipos.tcDocumentosChoiceType.docFiscalOutro)
                                 {
                                     nfsetipos.tcDocFiscalOutro vo = (nfsetipos.tcDocFiscalOutro)item.Item;
-                                    DPS.tcDocFiscalOutro cast = new DPS.tcDocFiscalOutro
+                                    DPS.tcDocFiscalOutro copiaDoc = new DPS.tcDocFiscalOutro
                                     {
                                         cMunDocFiscal = vo.cMunDocFiscal,
                                         nDocFiscal = vo.nDocFiscal,
                                         xDocFiscal = vo.xDocFiscal
                                     };
 
-                                    tipoAux.Item = cast;
-                                    tipoAux.ItemElementName = DPS.tcDocumentosChoiceType.docFiscalOutro;
+                                    documento.Item = copiaDoc;
+                                    documento.ItemElementName = DPS.tcDocumentosChoiceType.docFiscalOutro;
                                 }
                                 else if (item.ItemElementName == nfsetipos.tcDocumentosChoiceType.docOutro)
                                 {
                                     nfsetipos.tcDocOutro vo = (nfsetipos.tcDocOutro)item.Item;
-                                    DPS.tcDocOutro cast = new DPS.tcDocOutro
+                                    DPS.tcDocOutro copiaDoc = new DPS.tcDocOutro
                                     {
                                         nDoc = vo.nDoc,
                                         xDoc = vo.xDoc
                                     };
 
-                                    tipoAux.Item = cast;
-                                    tipoAux.ItemElementName = DPS.tcDocumentosChoiceType.docOutro;
+                                    documento.Item = copiaDoc;
+                                    documento.ItemElementName = DPS.tcDocumentosChoiceType.docOutro;
                                 }
 
                                 forne.Item = item.fornec.Item;
                                 forne.ItemElementName = item.fornec.ItemElementName;
                                 forne.xNome = item.fornec.xNome;
 
-                                tipoAux.fornec = forne;
-                                tipoAux.dtEmiDoc = item.dtEmiDoc;
-                                tipoAux.dtCompDoc = item.dtCompDoc;
-                                tipoAux.tpReeRepRes = item.tpReeRepRes;
-                                tipoAux.vlrReeRepRes = item.vlrReeRepRes;
-                                tipoAux.xTpReeRepRes = item.xTpReeRepRes;
+                                documento.fornec = forne;
+                                documento.dtEmiDoc = item.dtEmiDoc;
+                                documento.dtCompDoc = item.dtCompDoc;
+                                documento.tpReeRepRes = item.tpReeRepRes;
+                                documento.vlrReeRepRes = item.vlrReeRepRes;
+                                documento.xTpReeRepRes = item.xTpReeRepRes;
 
-                                TCDPS.infDPS.IBSCBS.valores.gReeRepRes.documentos.Add(tipoAux);
+                                TCDPS.infDPS.IBSCBS.valores.gReeRepRes.documentos.Add(documento);
                             }
                         }
                     }
@@ -1243,8 +1243,8 @@ namespace plugins
             return TCDPS;
         }
 
-        // Converte EnviarLoteRpsRespost para EnviarLoteRpsResposta
-        private EnviarLoteRpsResposta ConverteEnviarLoteRpsResposta1(RecepcionarDpsResponse orig, string numeroLote)
+        // Converte RecepcionarDpsResponse para EnviarLoteRpsResposta
+        private EnviarLoteRpsResposta ConverteEnviarLoteRpsResposta(RecepcionarDpsResponse orig, string numeroLote)
         {
             EnviarLoteRpsResposta retorno = new EnviarLoteRpsResposta();
             // API errors become one ListaMensagemRetorno item with one message per error, each
@@ -1631,13 +1631,13 @@ namespace plugins
                     if (!string.IsNullOrEmpty(xmlEnvio))
                     {
                         System.Text.UTF8Encoding encoding = new System.Text.UTF8Encoding();
-                        byte[] byte1 = encoding.GetBytes(xmlEnvio);
+                        byte[] bytesEnvio = encoding.GetBytes(xmlEnvio);
                         
                         // ContentLength must be set before GetRequestStream. An empty body sends
                         // ContentLength 0.
-                        httpWRequest.ContentLength = byte1.Length;
+                        httpWRequest.ContentLength = bytesEnvio.Length;
                         var postStream = httpWRequest.GetRequestStream();
-                        postStream.Write(byte1, 0, byte1.Length);
+                        postStream.Write(bytesEnvio, 0, bytesEnvio.Length);
                         postStream.Close();
                     }
                     else

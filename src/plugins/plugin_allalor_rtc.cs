@@ -144,7 +144,7 @@ namespace plugins
                         string nomeArquivo = envio.EnviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Rps.IdentificacaoRps.Numero + "."
                                            + envio.EnviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Rps.IdentificacaoRps.Serie + "."
                                            + envio.EnviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Rps.IdentificacaoRps.Tipo;
-                        string idNfse = dpsConv.infDPS.Id.ToString();
+                        string idNfse = dpsConv.infDPS.Id;
                         string protocoloNfse = respostaEmit.Protocolo;
 
                         Log.WriteLine("ID nfse: " + idNfse);
@@ -386,8 +386,7 @@ namespace plugins
             TCDPS.versao = "1.00";
 
             DateTime dt = DateTime.Now;
-            string timeZone = "zzz";
-            timeZone = dt.ToString(timeZone);
+            string timeZone = dt.ToString("zzz");
 
             // The API receives one DPS per request, so a batch with more than one RPS is refused
             // before any file is written or anything is sent. QuantidadeRps must not exceed the
@@ -497,10 +496,7 @@ namespace plugins
                     TCDPS.infDPS.prest.xNome = null;
                     TCDPS.infDPS.prest.email = null;
                     TCDPS.infDPS.prest.fone = null;
-                    TCDPS.infDPS.prest.end = new TCEndereco();
                     TCDPS.infDPS.prest.end = null;
-                    TCEnderNac enderNac = new TCEnderNac();
-                    enderNac = null;
                 }
                 else              // Intermediario
                 {
@@ -526,9 +522,6 @@ namespace plugins
                     enderNac.CEP = envio.ComplementoLote.DadosPrestador.Endereco.Cep.PadLeft(8, '0');
                     TCDPS.infDPS.prest.end.Item = enderNac;
                 }
-
-                TCEnderExt enderExt = new TCEnderExt();
-                enderExt = null;
 
                 // Declara RegimeTributario
                 TCDPS.infDPS.prest.regTrib = new TCRegTrib();
@@ -724,17 +717,11 @@ namespace plugins
                 if (string.IsNullOrEmpty(codIntContrib)) codIntContrib = FunGenericas.BuscaComplementosConfigurador(envio.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.Item, "codIntContrib").Trim().ToUpper();
                 if (!string.IsNullOrEmpty(codIntContrib)) TCDPS.infDPS.serv.cServ.cIntContrib = codIntContrib;
 
-                TCDPS.infDPS.serv.comExt = new TCComExterior();
                 TCDPS.infDPS.serv.comExt = null;
-                TCDPS.infDPS.serv.lsadppu = new TCLocacaoSublocacao();
                 TCDPS.infDPS.serv.lsadppu = null;
-                TCDPS.infDPS.serv.obra = new TCInfoObra();
                 TCDPS.infDPS.serv.obra = null;
-                TCDPS.infDPS.serv.atvEvento = new TCAtvEvento();
                 TCDPS.infDPS.serv.atvEvento = null;
-                TCDPS.infDPS.serv.explRod = new TCExploracaoRodoviaria();
                 TCDPS.infDPS.serv.explRod = null;
-                TCDPS.infDPS.serv.infoCompl = new TCInfoCompl();
                 TCDPS.infDPS.serv.infoCompl = null;
 
                 TCDPS.infDPS.valores = new TCInfoValores();
@@ -763,8 +750,7 @@ namespace plugins
                     TCDPS.infDPS.valores.vDescCondIncond.vDescCond = (infDecPresServ.Servico.Valores.DescontoCondicionado > 0) ? infDecPresServ.Servico.Valores.DescontoCondicionado.ToString().Replace(",", ".") : null;
                 }
 
-                TCDPS.infDPS.valores.vDedRed = new TCInfoDedRed();      // Deducoes não utilizadas
-                TCDPS.infDPS.valores.vDedRed = null;
+                TCDPS.infDPS.valores.vDedRed = null;      // Deducoes não utilizadas
 
                 TCDPS.infDPS.valores.trib = new TCInfoTributacao();
 
@@ -802,7 +788,6 @@ namespace plugins
                         }
                 }
 
-                TCDPS.infDPS.valores.trib.tribMun.BM = new TCBeneficioMunicipal();
                 TCDPS.infDPS.valores.trib.tribMun.BM = null;
 
                 // Only 1 and 2 are mapped. Any other value leaves tpRetISSQN at its enum default.
@@ -1234,10 +1219,7 @@ namespace plugins
                 }
                 else
                 {
-                    TSTipoIndTotTrib regOpNorm = TSTipoIndTotTrib.Item0;
-
-                    regOpNorm = TSTipoIndTotTrib.Item0;
-                    TCDPS.infDPS.valores.trib.totTrib.Item = regOpNorm;
+                    TCDPS.infDPS.valores.trib.totTrib.Item = TSTipoIndTotTrib.Item0;
                 }
             } 
             return TCDPS;
@@ -1264,14 +1246,14 @@ namespace plugins
                     err.MensagemRetorno[i].Mensagem = orig.Erros[i].Descricao;
                     err.MensagemRetorno[i].Correcao = "Verificar os dados informados";
                 }
-                ((object[])retorno.Items)[0] = err;
+                retorno.Items[0] = err;
             }
             else
             {
                 retorno.Items = new object[3];
                 retorno.ItemsElementName = new nfsetipos.ItemsChoiceType3[3];
                 retorno.ItemsElementName[0] = ItemsChoiceType3.NumeroLote;
-                ((object[])retorno.Items)[0] = numeroLote;
+                retorno.Items[0] = numeroLote;
                 retorno.ItemsElementName[1] = ItemsChoiceType3.DataRecebimento;
 
                 // The reception time is parsed with the current culture. When it is missing or
@@ -1281,20 +1263,20 @@ namespace plugins
                     DateTime dt;
                     if (DateTime.TryParse(orig.DataHoraRecebimento, out dt))
                     {
-                        ((object[])retorno.Items)[1] = dt;
+                        retorno.Items[1] = dt;
                     }
                     else
                     {
-                        ((object[])retorno.Items)[1] = DateTime.Now;
+                        retorno.Items[1] = DateTime.Now;
                     }
                 }
                 else
                 {
-                    ((object[])retorno.Items)[1] = DateTime.Now;
+                    retorno.Items[1] = DateTime.Now;
                 }
 
                 retorno.ItemsElementName[2] = ItemsChoiceType3.Protocolo;
-                ((object[])retorno.Items)[2] = orig.Protocolo;
+                retorno.Items[2] = orig.Protocolo;
             }
             return retorno;
         }
